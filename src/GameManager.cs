@@ -65,11 +65,10 @@ public class GameManager : MonoBehaviour {
 
 		// Setting the slider value may fire its change callback. If ValueChangeCheck is wired to
 		// it, that writes the same value back to prefs and to the car.
-		sensitivitySlider.value = PlayerPrefs.GetFloat ("sensitivitySteering");
+		sensitivitySlider.value = PlayerPrefs.GetFloat ("sensitivitySteering", sensitivitySlider.value);
 		// Sends the saved sensitivity straight into steerAngle, so the slider value is used as a
-		// steering angle. If nothing has been saved, GetFloat returns 0 and the car starts with no
-		// steering until the slider is moved.
-		FindObjectOfType<RCCCarControllerV2> ().steerAngle = PlayerPrefs.GetFloat ("sensitivitySteering");
+		// steering angle. If nothing has been saved, the slider's own value from the scene is used.
+		FindObjectOfType<RCCCarControllerV2> ().steerAngle = PlayerPrefs.GetFloat ("sensitivitySteering", sensitivitySlider.value);
 
 
 		for (int i = 0; i < controlBt.Length; i++) {
@@ -173,9 +172,10 @@ public class GameManager : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Escape (the Android back key) skips resetting Time.timeScale, unlike backbtn. Pressing
-		// it while paused loads ChooseLevel with time still stopped.
+		// Escape (the Android back key) resets Time.timeScale as backbtn does, so leaving while
+		// paused does not carry stopped time into ChooseLevel.
 		if (Input.GetKeyUp (KeyCode.Escape)) {
+			Time.timeScale = 1;
 			Application.LoadLevel ("ChooseLevel");
 		}
 		
@@ -199,9 +199,8 @@ public class GameManager : MonoBehaviour {
 
 		pauseCanvas.enabled = false;
 		Time.timeScale = 1;
-		// If "soundslider" was never saved, GetFloat returns 0, so resuming leaves the game
-		// silent.
-		AudioListener.volume =PlayerPrefs.GetFloat("soundslider");
+		// If "soundslider" was never saved, resuming restores full volume (1).
+		AudioListener.volume =PlayerPrefs.GetFloat("soundslider", 1);
 	}
 
 	/// <summary>
