@@ -54,7 +54,8 @@ public class Example {
 		} else if (actions.TryGetValue (command, out action)) {
 			action ();
 		} else {
-			Console.WriteLine ("commands: " + string.Join (", ", actions.Keys) + (scene == "level" ? ", sensitivity VALUE" : "") + ", garage, level N");
+			IEnumerable<string> names = actions.Keys.Concat (new[] { "garage", "level N" });
+			Console.WriteLine ("commands: " + string.Join (", ", scene == "level" ? names.Append ("sensitivity VALUE") : names));
 		}
 		AnswerRequests ();
 	}
