@@ -172,10 +172,11 @@ public class GameManager : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Escape (the Android back key) resets Time.timeScale as backbtn does, so leaving while
-		// paused does not carry stopped time into ChooseLevel.
+		// Escape (the Android back key) resets Time.timeScale and the volume as backbtn does, so
+		// leaving while paused does not carry stopped time or silence into ChooseLevel.
 		if (Input.GetKeyUp (KeyCode.Escape)) {
 			Time.timeScale = 1;
+			AudioListener.volume =PlayerPrefs.GetFloat("soundslider", 1);
 			Application.LoadLevel ("ChooseLevel");
 		}
 		
@@ -261,14 +262,16 @@ public class GameManager : MonoBehaviour {
 	}
 
 	public void homeBt(){
-		// Resets the time scale before loading a new scene, because timeScale carries over between
-		// scenes and the game would otherwise stay frozen after a pause.
+		// Resets the time scale and the volume before loading a new scene, because both carry over
+		// between scenes and the game would otherwise stay frozen and silent after a pause.
 		Time.timeScale = 1;
+		AudioListener.volume =PlayerPrefs.GetFloat("soundslider", 1);
 		Application.LoadLevel ("Splash");
 	}
 
 	public void backbtn(){
 		Time.timeScale = 1;
+		AudioListener.volume =PlayerPrefs.GetFloat("soundslider", 1);
 		Application.LoadLevel ("ChooseLevel");
 	}
 	public void rateus(){

@@ -141,12 +141,13 @@ public class GameTests {
 	[InlineData ("home", "Splash")]
 	[InlineData ("back", "ChooseLevel")]
 	[InlineData ("esc", "ChooseLevel")]
-	public void LeavingTheLevelWhilePausedRestartsTime (string command, string scene) {
+	public void LeavingTheLevelWhilePausedRestartsTimeAndSound (string command, string scene) {
 		Example game = Level (3);
 		game.Do ("pause");
 		game.Do (command);
 		Assert.Equal (scene, game.scene);
 		Assert.Equal (1, Time.timeScale);
+		Assert.Equal (1, AudioListener.volume);
 	}
 
 	[Fact]
