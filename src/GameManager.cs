@@ -172,12 +172,10 @@ public class GameManager : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Escape (the Android back key) resets Time.timeScale and the volume as backbtn does, so
-		// leaving while paused does not carry stopped time or silence into ChooseLevel.
+		// Escape (the Android back key) leaves through backbtn, so leaving while paused does not
+		// carry stopped time or silence into ChooseLevel.
 		if (Input.GetKeyUp (KeyCode.Escape)) {
-			Time.timeScale = 1;
-			AudioListener.volume =PlayerPrefs.GetFloat("soundslider", 1);
-			Application.LoadLevel ("ChooseLevel");
+			backbtn ();
 		}
 		
 	}
