@@ -1,19 +1,19 @@
 using UnityEngine;
 
 public class Changetexture : MonoBehaviour {
-	int i;
+	int level;
 	public Texture[  ] leveltext;
 	// Use this for initialization
 	void Start () {
-		i = PlayerPrefs.GetInt("level");
+		level = PlayerPrefs.GetInt("level");
 		// Level n picks leveltext[n-1], so level 3 uses element 2.
-		if (i > 0 && i < 20) {
-				level1 ();
+		if (level > 0 && level < 20) {
+				setLevelTexture ();
 		}
 	}
 
-	void level1(){
-		GetComponent<Renderer>().material.mainTexture = leveltext[i-1];
+	void setLevelTexture(){
+		GetComponent<Renderer>().material.mainTexture = leveltext[level-1];
 	}
 	
 }
