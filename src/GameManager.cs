@@ -13,12 +13,6 @@ public class GameManager : MonoBehaviour {
 	public GameObject[] buses;
 
 
-
-	public GameManager(){
-		
-	}
-
-
 	void Awake () {
 		// Only the vehicle for the saved "bus" index (0 to 3) is activated. Any other value leaves
 		// all four inactive, and FindObjectOfType<RCCCarControllerV2> in Start would then find no
