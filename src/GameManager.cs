@@ -81,11 +81,10 @@ public class GameManager : MonoBehaviour {
 	}
 
 	public void levelMange(){
-		var levelmange=PlayerPrefs.GetInt ("level");
 		// Levels without a case, such as 0 or anything above 25, leave the vehicles and the park
 		// area where the scene placed them. Cases 21 to 25 do the same, because their methods are
 		// empty.
-		switch (levelmange) {
+		switch (PlayerPrefs.GetInt ("level")) {
 			case 1:
 				level1 ();
 				break;
@@ -274,11 +273,10 @@ public class GameManager : MonoBehaviour {
 		
 		// Builds a name like "level 7", with one space between the word and the number. The name
 		// of each prefab asset must match this exactly.
-		var levelload="level "+(PlayerPrefs.GetInt("level"));
 		// Resources.Load returns null when no asset named "level N" exists under a Resources
 		// folder, and Instantiate then throws. A level number of 0 or anything above the shipped
 		// prefabs needs a matching asset name.
-		Instantiate(Resources.Load(levelload));
+		Instantiate(Resources.Load("level "+PlayerPrefs.GetInt("level")));
 
 	}
 
